@@ -8,6 +8,7 @@ using System.IO;
 using System.Reflection;
 using WX_CH455P_Protocol;
 using UsbBBIC;
+using WX_CH455P_SettingTool;
 
 namespace WX_CH455P_Console
 {
