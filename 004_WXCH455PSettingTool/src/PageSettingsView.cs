@@ -28,10 +28,10 @@ namespace WX_CH455P_SettingTool {
 			foreach (PageData data in PageDataList) {
 				Func<Label, Label> pArrageFromRightLabel = null;
 				switch (data.ItemID) {
-					case (int)PAGE_SETTINGS_PATTERN_DEFINITION.SETTINGS_TITLE:
+					case (int)Define.ITEM_ID.SettingsSettings:
 						gb_Settings.Text = data.Title;
 						break;
-					case (int)PAGE_SETTINGS_PATTERN_DEFINITION.TALK_BUTTON_TITLE:
+					case (int)Define.ITEM_ID.SettingsTalkButton:
 						gb_TalkButton.Text = data.Title;
 						// SelectedRange must hold a string[] here. Index 0 labels the lock button
 						// and index 1 the PTT button, the reverse of the device codes in
@@ -40,26 +40,26 @@ namespace WX_CH455P_SettingTool {
 						rb_TalkButton_TalkLock.Text = strArray[0];
 						rb_TalkButton_PTT.Text = strArray[1];
 						break;
-					case (int)PAGE_SETTINGS_PATTERN_DEFINITION.PAGE_BUTTON_TITLE:
+					case (int)Define.ITEM_ID.SettingsPageButton:
 						gb_PageButton.Text = data.Title;
 						strArray = (string[])data.SelectedRange;
 						rb_PageButton_PageLock.Text = strArray[0];
 						rb_PageButton_PTP.Text = strArray[1];
 						break;
-					case (int)PAGE_SETTINGS_PATTERN_DEFINITION.LANGUAGE_TITLE:
+					case (int)Define.ITEM_ID.SettingsLanguage:
 						gb_Language.Text = data.Title;
 						cmbItemInfo = (ComboItemInfo[])data.SelectedRange;
 						foreach (ComboItemInfo item in cmbItemInfo) {
 							cmb_Language.Add(item.Value, item.ValueString);
 						}
 						break;
-					case (int)PAGE_SETTINGS_PATTERN_DEFINITION.COMP_MODE_TITLE:
+					case (int)Define.ITEM_ID.SettingsCompatibilityMode:
 						gb_CompatibilityMode.Text = data.Title;
 						strArray = (string[])data.SelectedRange;
 						rb_CompatibilityMode_CC410.Text = strArray[0];
 						rb_CompatibilityMode_CT3010.Text = strArray[1];
 						break;
-					case (int)PAGE_SETTINGS_PATTERN_DEFINITION.DNR_TITLE:
+					case (int)Define.ITEM_ID.SettingsDNR:
 						gb_DNR.Text = data.Title;
 						// All four DNR texts are required in None, Low, Mid, High order.
 						strArray = (string[])data.SelectedRange;
@@ -68,24 +68,24 @@ namespace WX_CH455P_SettingTool {
 						rb_DNR_Mid.Text = strArray[2];
 						rb_DNR_High.Text = strArray[3];
 						break;
-					case (int)PAGE_SETTINGS_PATTERN_DEFINITION.AUTOOFF_TITLE:
+					case (int)Define.ITEM_ID.SettingsAutoOff:
 						gb_AutoOff.Text = data.Title;
 						strArray = (string[])data.SelectedRange;
 						rb_AutoOff_Off.Text = strArray[0];
 						rb_AutoOff_On.Text = strArray[1];
 						break;
-					case (int)PAGE_SETTINGS_PATTERN_DEFINITION.BTN_RECEIVE:
+					case (int)Define.ITEM_ID.SettingsReceive:
 						btn_Receive.Text = data.Title;
 						break;
-					case (int)PAGE_SETTINGS_PATTERN_DEFINITION.BTN_SEND:
+					case (int)Define.ITEM_ID.SettingsSend:
 						btn_Send.Text = data.Title;
 						break;
-					case (int)PAGE_SETTINGS_PATTERN_DEFINITION.INITIALIZE_TITLE:
+					case (int)Define.ITEM_ID.SettingsInitialization:
 						gb_Initialization.Text = data.Title;
 						strArray = (string[])data.SelectedRange;
 						btn_Initialization.Text = strArray[0];
 						break;
-					case (int)PAGE_SETTINGS_PATTERN_DEFINITION.NOW_PP_SETTING_TITLE:
+					case (int)Define.ITEM_ID.SettingsNowPPSetting:
 						gb_PPNowSettings.Text = data.Title;
 						strArrayArray = (string[][])data.SelectedRange;
 						int rowIdx = 0;
@@ -150,28 +150,28 @@ namespace WX_CH455P_SettingTool {
 			// Every toggle raises CheckedChanged on the button losing its check and on the one
 			// gaining it, so one user change sends two CHANGE_SETTING events.
 			if (_initializing) return;
-			WX_CH455PEventArgs eArgs = new WX_CH455PEventArgs((int)PAGE_VIEW_EVENT_DEFINITION.CHANGE_SETTING);
+			WX_CH455PEventArgs eArgs = new WX_CH455PEventArgs((int)WX_CH455P_EventID.PageSettingsView_ChangeSetting);
 			OnPageBaseViewEvent(eArgs);
 		}
 		// 値が変わった場合
 		private void cmb_Language_SelectedIndexChanged(object sender, EventArgs e) {
 			if (_initializing) return;
-			WX_CH455PEventArgs eArgs = new WX_CH455PEventArgs((int)PAGE_VIEW_EVENT_DEFINITION.CHANGE_SETTING);
+			WX_CH455PEventArgs eArgs = new WX_CH455PEventArgs((int)WX_CH455P_EventID.PageSettingsView_ChangeSetting);
 			OnPageBaseViewEvent(eArgs);
 		}
 		// 受信ボタンクリック
 		private void btn_Receive_Click(object sender, EventArgs e) {
-			WX_CH455PEventArgs eArgs = new WX_CH455PEventArgs((int)PAGE_VIEW_EVENT_DEFINITION.EXECUTE_RECEIVE);
+			WX_CH455PEventArgs eArgs = new WX_CH455PEventArgs((int)WX_CH455P_EventID.PageSettingsView_Recevie);
 			OnPageBaseViewEvent(eArgs);
 		}
 		// 送信ボタンクリック
 		private void btn_Send_Click(object sender, EventArgs e) {
-			WX_CH455PEventArgs eArgs = new WX_CH455PEventArgs((int)PAGE_VIEW_EVENT_DEFINITION.EXECUTE_SEND);
+			WX_CH455PEventArgs eArgs = new WX_CH455PEventArgs((int)WX_CH455P_EventID.PageSettingsView_Send);
 			OnPageBaseViewEvent(eArgs);
 		}
 		// 初期化ボタンクリック
 		private void btn_Initialization_Click(object sender, EventArgs e) {
-			WX_CH455PEventArgs eArgs = new WX_CH455PEventArgs((int)PAGE_VIEW_EVENT_DEFINITION.EXECUTE_INITIALIZE);
+			WX_CH455PEventArgs eArgs = new WX_CH455PEventArgs((int)WX_CH455P_EventID.PageSettingsView_Initialization);
 			OnPageBaseViewEvent(eArgs);
 		}
 

@@ -61,7 +61,7 @@ namespace WX_CH455P_SettingTool
             if (SetupMainViewEvent != null)
             {
                 WX_CH455PEventArgs param = new WX_CH455PEventArgs();
-                param.EventID = (int)WX_CH455PEventArgs.PageCtrlEventID.EV_TAB_DESELECTING;
+                param.EventID = (int)WX_CH455P_EventID.SetupMainView_TabDeselecting;
                 this.SetupMainViewEvent(this, param);
                 // 中止可の場合は、抜ける
                 if (!param.ResultBool)
@@ -79,7 +79,7 @@ namespace WX_CH455P_SettingTool
             if (SetupMainViewEvent != null)
             {
                 WX_CH455PEventArgs param = new WX_CH455PEventArgs();
-                param.EventID = (int)WX_CH455PEventArgs.PageCtrlEventID.EV_TAB_SELECTCHANGED;
+                param.EventID = (int)WX_CH455P_EventID.SetupMainView_TabChange;
                 this.SetupMainViewEvent(this, param);
                 return;
             }

@@ -1,8 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using WX_CH455P_SettingTool.AdjustUIData;
-using WX_CH455P_SettingTool.Base;
-using WX_CH455P_SettingTool.PageBackData;
 using WX_CH455P_SettingTool.Properties;
 
 

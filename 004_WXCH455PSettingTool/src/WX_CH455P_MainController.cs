@@ -784,7 +784,7 @@ namespace WX_CH455P_SettingTool
     {
       switch (e.EventID)
       {
-        case (int)WX_CH455P_MainView.EventID.Initialize:
+        case (int)WX_CH455P_EventID.WX_CH455PMainView_Open:
           // アプリタイトルを設定
           this._mainView.SetAppTitle(_mainModel.GetAppTitle());
 
@@ -814,31 +814,31 @@ namespace WX_CH455P_SettingTool
           _usbComm.Init(81399771, 81399771);
           break;
 
-        case (int)WX_CH455P_MainView.EventID.ProcClose:
+        case (int)WX_CH455P_EventID.WX_CH455PMainView_Closing:
           // バッチ「CloseApp」へ遷移する
           e.ResultBool = this.CloseApp();
           break;
 
-        case (int)WX_CH455P_MainView.EventID.LoadSettingFile:
+        case (int)WX_CH455P_EventID.WX_CH455PMainView_OpenFile:
           // バッチ「LoadSettingFile」へ遷移する
           this.LoadSettingFile();
           break;
 
-        case (int)WX_CH455P_MainView.EventID.OverWriteSettingFile:
+        case (int)WX_CH455P_EventID.WX_CH455PMainView_SaveFile:
           // バッチ「SaveSettingFile」へ遷移する
           this.SaveSettingFile(true);
           break;
 
-        case (int)WX_CH455P_MainView.EventID.NameSaveSettingFile:
+        case (int)WX_CH455P_EventID.WX_CH455PMainView_SaveAsFile:
           // バッチ「SaveSettingFile」へ遷移する
           this.SaveSettingFile(false);
           break;
 
-        case (int)WX_CH455P_MainView.EventID.CancelSetting:
+        case (int)WX_CH455P_EventID.WX_CH455PMainView_Exit:
           _mainView.Close();
           break;
 
-        case (int)WX_CH455P_MainView.EventID.VersionDisplay:
+        case (int)WX_CH455P_EventID.WX_CH455PMainView_Help:
           // バージョン情報を表示する
           VersionDisplayView vd = new VersionDisplayView();
           vd.SetAppNameAndVersion(WX_CH455P_SettingTool.Properties.Resources.WordID_AppName + " " + Utility.GetAssemblyVersion());
@@ -847,7 +847,7 @@ namespace WX_CH455P_SettingTool
           vd.ShowDialog();
           break;
 
-        case (int)WX_CH455P_MainView.EventID.Setting:
+        case (int)WX_CH455P_EventID.PageSettingsView_ChangeSetting:
           // 保存設定を行う。
           PageSettingsView ps = (PageSettingsView)sender;
           // The sender is cast directly, so a sender of another type throws here and never reaches
@@ -862,37 +862,37 @@ namespace WX_CH455P_SettingTool
           _mainView.SetAppTitle(_mainModel.GetAppTitle());
           break;
 
-        case (int)WX_CH455P_MainView.EventID.SetBBICSetting:
+        case (int)WX_CH455P_EventID.PageSettingsView_Recevie:
           // BBICの設定値を読込む
           this.GetBBICSetting();
           break;
 
-        case (int)WX_CH455P_MainView.EventID.ExecSetting:
+        case (int)WX_CH455P_EventID.PageSettingsView_Send:
           // Settingボタンを押下した場合
           this.SetBBICSetting();
           break;
 
-        case (int)WX_CH455P_MainView.EventID.ExecInitialize:
+        case (int)WX_CH455P_EventID.PageSettingsView_Initialization:
           // Initializeボタンを押下した場合
           this.FactoryResetBBIC();
           break;
 
-        case (int)WX_CH455P_MainView.EventID.BrowseHexFile_BBIC:
+        case (int)WX_CH455P_EventID.PageVersionUpView_BBIC_Browse:
           // HEXファイル選択
           this.LoadHexFile_BBIC();
           break;
 
-        case (int)WX_CH455P_MainView.EventID.ExecVersionUp_BBIC:
+        case (int)WX_CH455P_EventID.PageVersionUpView_BBIC_Update:
           // バージョンアップ実行
           this.VersionUp_BBIC();
           break;
 
-        case (int)WX_CH455P_MainView.EventID.BrowseHexFile_DSP:
+        case (int)WX_CH455P_EventID.PageVersionUpView_DSP_Browse:
           // HEXファイル選択
           this.LoadHexFile_DSP();
           break;
 
-        case (int)WX_CH455P_MainView.EventID.ExecVersionUp_DSP:
+        case (int)WX_CH455P_EventID.PageVersionUpView_DSP_Update:
           // バージョンアップ実行
           this.VersionUp_DSP();
           break;

@@ -53,12 +53,12 @@ namespace WX_CH455P_SettingTool
             List<PageData> ret = new List<PageData>();
             
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Settings;
+            pageData.ItemID = (int)Define.ITEM_ID.SettingsSettings;
             pageData.Title = Resources.WordID_SettingsUpper;
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.TalkButtonSetting;
+            pageData.ItemID = (int)Define.ITEM_ID.SettingsTalkButton;
             pageData.Title = Resources.WordID_TalkButtonSetting;
             // Display order here is Talk Lock then PTT. Stored values run the other way (0 is PTT,
             // 1 is Talk Lock), so the list index is not the stored value.
@@ -69,7 +69,7 @@ namespace WX_CH455P_SettingTool
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.PageButtonSetting;
+            pageData.ItemID = (int)Define.ITEM_ID.SettingsPageButton;
             pageData.Title = Resources.WordID_PageButtonSetting;
             // Same reversal as the talk button: Page Lock is listed first, but the stored 0 means
             // PTP.
@@ -80,7 +80,7 @@ namespace WX_CH455P_SettingTool
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.VoicePromptLanguage;
+            pageData.ItemID = (int)Define.ITEM_ID.SettingsLanguage;
             pageData.Title = Resources.WordID_VoicePromptLanguage;
             if (this.StartUpModel == Model.US)
             {
@@ -105,7 +105,7 @@ namespace WX_CH455P_SettingTool
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.CompatibilityModeSetting;
+            pageData.ItemID = (int)Define.ITEM_ID.SettingsCompatibilityMode;
             pageData.Title = Resources.WordID_CompatibilityModeSetting;
             pageData.SelectedRange = new string[]{
                 Resources.WordID_Model_WX_CC411_CC412,
@@ -114,7 +114,7 @@ namespace WX_CH455P_SettingTool
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.DnrSetting;
+            pageData.ItemID = (int)Define.ITEM_ID.SettingsDNR;
             pageData.Title = Resources.WordID_DnrSetting;
             pageData.SelectedRange = new string[]{
                 Resources.WordID_DnrNone,
@@ -125,7 +125,7 @@ namespace WX_CH455P_SettingTool
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.TalkPageAutoOff;
+            pageData.ItemID = (int)Define.ITEM_ID.SettingsAutoOff;
             pageData.Title = Resources.WordID_TalkPageAutoOff;
             pageData.SelectedRange = new string[]{
                 Resources.WordID_Off,
@@ -134,17 +134,17 @@ namespace WX_CH455P_SettingTool
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Menu_Receive;
+            pageData.ItemID = (int)Define.ITEM_ID.SettingsReceive;
             pageData.Title = Resources.WordID_Receive;
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Menu_Send;
+            pageData.ItemID = (int)Define.ITEM_ID.SettingsSend;
             pageData.Title = Resources.WordID_Send;
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Menu_Initialize;
+            pageData.ItemID = (int)Define.ITEM_ID.SettingsInitialization;
             pageData.Title = Resources.WordID_Initialization;
             pageData.SelectedRange = new string[]{
                 Resources.WordID_Execute,
@@ -152,7 +152,7 @@ namespace WX_CH455P_SettingTool
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Menu_PPNowSetting;
+            pageData.ItemID = (int)Define.ITEM_ID.SettingsNowPPSetting;
             pageData.Title = Resources.WordID_PPNowSetting;
             // The US table has one more row than the JP one, for compatibility mode. The "-" cells
             // are placeholders until device values fill them in.
@@ -223,7 +223,7 @@ namespace WX_CH455P_SettingTool
             List<PageData> ret = new List<PageData>();
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.VersionUp_BBIC;
+            pageData.ItemID = (int)Define.ITEM_ID.VersionupBBIC;
             pageData.Title = Resources.WordID_BBIC;
             pageData.SelectedRange = new string[]{
                 Resources.WordID_Browse,
@@ -232,7 +232,7 @@ namespace WX_CH455P_SettingTool
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.VersionUp_DSP;
+            pageData.ItemID = (int)Define.ITEM_ID.VersionupDSP;
             pageData.Title = Resources.WordID_DSP;
             pageData.SelectedRange = new string[]{
                 Resources.WordID_Browse,
@@ -250,31 +250,31 @@ namespace WX_CH455P_SettingTool
 
             // Label
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Label_Status_FW;
+            pageData.ItemID = (int)Define.ITEM_ID.StatusNowFirmwareInfo;
             pageData.Title = Resources.WordID_PPNowFirmwareInfo;
             ret.Add(pageData);
 
             // Label
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Label_Disconnected;
+            pageData.ItemID = (int)Define.ITEM_ID.StatusConnection;
             pageData.Title = Resources.WordID_Disconnected;
             ret.Add(pageData);
 
             // Label
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Label_BBIC;
+            pageData.ItemID = (int)Define.ITEM_ID.StatusBBICVer;
             pageData.Title = Resources.WordID_BBIC;
             ret.Add(pageData);
 
             // Label
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Label_DSP_IPL;
+            pageData.ItemID = (int)Define.ITEM_ID.StatusDSP_IPLVer;
             pageData.Title = Resources.WordID_DSP_IPL;
             ret.Add(pageData);
 
             // Label
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Label_DSP_APP;
+            pageData.ItemID = (int)Define.ITEM_ID.StatusDSP_APPVer;
             pageData.Title = Resources.WordID_DSP_APP;
             ret.Add(pageData);
 
@@ -282,19 +282,19 @@ namespace WX_CH455P_SettingTool
 
             // Label
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Label_DSP_Status_CommunicationError;
+            pageData.ItemID = (int)Define.ITEM_ID.StatusDspError;
             pageData.Title = Resources.WordID_DSPStatus_CommunicationError;
             ret.Add(pageData);
 
             // Label
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Label_DectID;
+            pageData.ItemID = (int)Define.ITEM_ID.StatusDectID;
             pageData.Title = Resources.WordID_DectID;
             ret.Add(pageData);
 
             // Label
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Label_Model;
+            pageData.ItemID = (int)Define.ITEM_ID.StatusModel;
             pageData.Title = Resources.WordID_Model;
             ret.Add(pageData);
 
@@ -307,32 +307,32 @@ namespace WX_CH455P_SettingTool
             List<PageData> ret = new List<PageData>();
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Menu_File;
+            pageData.ItemID = (int)Define.ITEM_ID.MenuFile;
             pageData.Title = Resources.WordID_MenuFile;
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Menu_Open;
+            pageData.ItemID = (int)Define.ITEM_ID.MenuOpen;
             pageData.Title = Resources.WordID_MenuFileOpen;
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Menu_Save;
+            pageData.ItemID = (int)Define.ITEM_ID.MenuSave;
             pageData.Title = Resources.WordID_MenuFileSave;
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Menu_SaveAs;
+            pageData.ItemID = (int)Define.ITEM_ID.MenuSaveAs;
             pageData.Title = Resources.WordID_MenuFileSaveAs;
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Menu_Exit;
+            pageData.ItemID = (int)Define.ITEM_ID.MenuExit;
             pageData.Title = Resources.WordID_MenuExit;
             ret.Add(pageData);
 
             pageData = new PageData();
-            pageData.ItemID = (int)List1ItemNo.Menu_Help;
+            pageData.ItemID = (int)Define.ITEM_ID.MenuHelp;
             pageData.Title = Resources.WordID_MenuHelp;
             ret.Add(pageData);
             return ret;
