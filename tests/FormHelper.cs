@@ -19,6 +19,11 @@ namespace WXCH455Tests
             return (T)target.GetType().GetField(name, Private).GetValue(target);
         }
 
+        public static void SetField(object target, string name, object value)
+        {
+            target.GetType().GetField(name, Private).SetValue(target, value);
+        }
+
         public static object Call(object target, string name, params object[] args)
         {
             return target.GetType().GetMethod(name, Private).Invoke(target, args);
