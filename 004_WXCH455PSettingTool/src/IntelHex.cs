@@ -12,8 +12,8 @@ namespace WX_CH455P_SettingTool
             DSP,
         };
 
-        private static readonly string IV = "YOUR_AES_IV_BASE64";
-        private static readonly string KEY = "YOUR_AES_KEY_BASE64";
+        private static readonly string IV = "20my66ua+Lt3O/aFvY9Fpa==";
+        private static readonly string KEY = "ToXM/9OL0zt8NeTSCe30oq05dlV4P3ROjGok/gjRWKW=";
 
         private static int TOPCHAR_LENGTH = 1;
         private static int DATALENGTH_LENGTH = 2;
