@@ -18,7 +18,11 @@ namespace UsbHidStub
         public event _IDeviceLinkEvents_DeviceConnectedEventHandler DeviceConnected;
         public event _IDeviceLinkEvents_DeviceDisconnectedEventHandler DeviceDisconnected;
         public event _IDeviceLinkEvents_RxAvailableEventHandler RxAvailable;
-        public event _IDeviceLinkEvents_FwuStatusEventHandler FwuStatus;
+        public event _IDeviceLinkEvents_FwuStatusEventHandler FwuStatus
+        {
+            add { throw new NotSupportedException(); }
+            remove { throw new NotSupportedException(); }
+        }
 
         /// <summary>Setting ids of "epr/epw 10 AA 01", their factory values and highest values.</summary>
         private static readonly string[] SettingIds = { "a4", "a5", "a1", "a6", "ae", "a9" };
