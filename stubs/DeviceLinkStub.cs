@@ -35,7 +35,7 @@ namespace UsbHidStub
         public void Init(uint MainId, uint FwuId)
         {
             // The device attaches on its own thread, as hardware does.
-            ThreadPool.QueueUserWorkItem(state => Raise(this.DeviceConnected));
+            ThreadPool.QueueUserWorkItem(state => this.DeviceConnected?.Invoke());
         }
 
         public void Tx(object Msg, uint MsgSize)
@@ -54,7 +54,7 @@ namespace UsbHidStub
             {
                 _answers.Enqueue(answer);
             }
-            ThreadPool.QueueUserWorkItem(state => Raise(this.RxAvailable));
+            ThreadPool.QueueUserWorkItem(state => this.RxAvailable?.Invoke());
         }
 
         public void Rx(object Msg, ref uint MsgSize)
@@ -100,14 +100,6 @@ namespace UsbHidStub
         public void DeviceName(out string Name)
         {
             throw new NotSupportedException();
-        }
-
-        private static void Raise(Delegate handler)
-        {
-            if (handler != null)
-            {
-                handler.DynamicInvoke();
-            }
         }
 
         /// <summary>The device's reply to one command line, without the line ending.</summary>
@@ -202,9 +194,9 @@ namespace UsbHidStub
         {
             Thread.Sleep(500);
             DiscardInBuffer();
-            Raise(this.DeviceDisconnected);
+            this.DeviceDisconnected?.Invoke();
             Thread.Sleep(3000);
-            Raise(this.DeviceConnected);
+            this.DeviceConnected?.Invoke();
         }
     }
 }

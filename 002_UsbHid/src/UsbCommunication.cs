@@ -38,30 +38,12 @@ namespace UsbBBIC
             // CreateObject activates the registered component by its ProgID.
             _link = (CDeviceLink)Microsoft.VisualBasic.Interaction.CreateObject("UsbHid.CDeviceLink");
 
-            _link.DeviceConnected += () =>
-            {
-                DeviceConnectedEventHandler handler = this.DeviceConnected;
-                if (handler != null)
-                {
-                    handler();
-                }
-            };
-            _link.DeviceDisconnected += () =>
-            {
-                DeviceDisconnectedEventHandler handler = this.DeviceDisconnected;
-                if (handler != null)
-                {
-                    handler();
-                }
-            };
+            _link.DeviceConnected += () => this.DeviceConnected?.Invoke();
+            _link.DeviceDisconnected += () => this.DeviceDisconnected?.Invoke();
             _link.RxAvailable += () =>
             {
                 _rxSignal.Set();
-                RxAvailableEventHandler handler = this.RxAvailable;
-                if (handler != null)
-                {
-                    handler();
-                }
+                this.RxAvailable?.Invoke();
             };
         }
 
