@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
+using System.Text;
 using UsbBBIC;
+using UsbHid;
+using UsbHidStub;
 using WX_CH455P_Protocol;
 using Xunit;
 
@@ -37,6 +40,33 @@ namespace WXCH455Tests
 
             Assert.Throws<CommunicationProtocolException>(() => protocol.SetTalkButtonSetting(2));
             Assert.Equal(1, protocol.GetTalkButtonSetting());
+        }
+
+        [Fact]
+        public void ShorterCorrectReplyAfterLongerFaultyOneIsAccepted()
+        {
+            FormHelper.SetField(_usbComm, "_link", new LongFaultyFirstReply());
+            CommunicationProtocol protocol = new CommunicationProtocol(_usbComm);
+
+            Assert.Equal("01 20 20 9D 97", protocol.GetDectID());
+        }
+
+        /// <summary>The stand-in, whose first reply is a longer faulty one.</summary>
+        private class LongFaultyFirstReply : DeviceLinkStub, CDeviceLink
+        {
+            private bool _faultSent;
+
+            public new void Rx(object Msg, ref uint MsgSize)
+            {
+                base.Rx(Msg, ref MsgSize);
+                if (!_faultSent)
+                {
+                    _faultSent = true;
+                    byte[] reply = Encoding.ASCII.GetBytes("E\0\0NG NG NG NG NG NG\r\n");
+                    Array.Copy(reply, (byte[])Msg, reply.Length);
+                    MsgSize = (uint)reply.Length;
+                }
+            }
         }
 
         [Fact]

@@ -175,6 +175,7 @@ namespace WX_CH455P_Protocol
                 }
 
                 // コピー
+                Array.Clear(receiveData, 0, receiveData.Length);
                 try
                 {
                     // Skips the 3-byte header of the reply. When receiveLen is below 3, receiveLen
@@ -191,9 +192,8 @@ namespace WX_CH455P_Protocol
                 //---------------------------------
                 if (!checkResponse(Encoding.ASCII.GetString(receiveData)))
                 {
-                    // receiveData is not cleared between attempts. Bytes from an earlier, longer
-                    // reply stay after the new data, so the check sees whatever the array holds as
-                    // a whole.
+                    // receiveData is cleared before each copy, so no bytes of an earlier, longer
+                    // reply stay after the new data.
                     retryFlag = true;
                 }
 
