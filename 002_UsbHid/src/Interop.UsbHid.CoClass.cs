@@ -28,11 +28,14 @@ namespace UsbHid {
         public virtual extern event UsbHid._IDeviceLinkEvents_FwuStatusEventHandler FwuStatus;
     }
     internal sealed partial class _IDeviceLinkEvents_EventProvider {
+        ~_IDeviceLinkEvents_EventProvider() {
+            this.UnadviseAll();
+        }
         /// <summary>
-        /// Unadvises every sink helper still held and releases the connection point. Errors are
-        /// swallowed, as the component may already be gone.
+        /// Unadvises every sink helper still held and releases the connection point, on Dispose
+        /// or finalization. Errors are swallowed, as the component may already be gone.
         /// </summary>
-        public void Finalize() {
+        private void UnadviseAll() {
             bool lockTaken = false;
             try {
                 System.Threading.Monitor.Enter(this, ref lockTaken);

@@ -352,7 +352,7 @@ namespace UsbHid {
             this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(pContainer));
         }
         public void Dispose() {
-            this.Finalize();
+            this.UnadviseAll();
             System.GC.SuppressFinalize(this);
         }
     }
