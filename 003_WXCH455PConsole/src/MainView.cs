@@ -444,14 +444,14 @@ namespace WX_CH455P_Console
             txt_LogMessage.AppendText(strCommand);
             
             // コマンド履歴に格納
-            if (_commandHistory.Count == _commandHistory.Capacity)
+            if (_commandHistory.Count == _commandHistory.Capacity && _commandHistory[_commandHistory.Count - 1] != txt_Command.Text)
             {
                 _commandHistory.RemoveAt(0);
             }
-            // Only a repeat of the most recent entry is skipped. The oldest entry is removed above
-            // before this check, so at the cap a repeated command still drops one entry. When the
-            // command is a repeat the index is not set here. Clearing the box afterwards raises
-            // TextChanged, which sets the index to Count.
+            // Only a repeat of the most recent entry is skipped. At the cap the oldest entry is
+            // removed above only when a new one is added. When the command is a repeat the index
+            // is not set here. Clearing the box afterwards raises TextChanged, which sets the
+            // index to Count.
             if (_commandHistory.Count == 0)
             {
                 _commandHistory.Add(txt_Command.Text);
@@ -542,6 +542,7 @@ namespace WX_CH455P_Console
 
             // Viewクラス表示
             version.ShowDialog();
+            version.Dispose();
         }
 
         /// <summary>
