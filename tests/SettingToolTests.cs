@@ -91,12 +91,14 @@ namespace WXCH455Tests
             us.SetSettingData(Data(1, 1, 3, 0, 1, 0));
             Assert.False(us.GetSettingData("JP", out setting));
             Assert.Equal(1, setting.VoicePrompt);
+            Assert.Equal(3, us.GetSettingData().VoicePrompt);
 
             // JP tool, US device: JP None (1) becomes US None (3).
             WX_CH455P_MainModel jp = Model(WX_CH455P_MainModel.Model.JP);
             jp.SetSettingData(Data(1, 1, 1, 1, 1, 0));
             Assert.False(jp.GetSettingData("US", out setting));
             Assert.Equal(Data(1, 1, 3, 0, 1, 0), setting);
+            Assert.Equal(1, jp.GetSettingData().VoicePrompt);
 
             // And back for display.
             Assert.Equal(3, Model(WX_CH455P_MainModel.Model.US).VoicePromptValueToDisp("JP", 1));
@@ -119,6 +121,27 @@ namespace WXCH455Tests
             page.SetSettingData(Data(0, 0, voice, 1, 2, 1));
 
             Assert.Equal(Data(0, 0, expectedVoice, 1, 2, 1), page.GetSettingData());
+        }
+
+        [Fact]
+        public void TabSwitchIsReportedAndCanBeRefused()
+        {
+            SetupMainView setup = new SetupMainView();
+            setup.SetSettingTab("A", new PageSettingsView());
+            setup.SetSettingTab("B", new PageVersionUpView());
+            TabControl tabs = FormHelper.Field<TabControl>(setup, "tabCtrlSetup");
+            List<int> events = new List<int>();
+            bool allow = true;
+            setup.SetupMainViewEvent += (sender, e) => { events.Add(e.EventID); e.ResultBool = allow; };
+            setup.CreateControl();
+
+            tabs.SelectedIndex = 1;
+            allow = false;
+            tabs.SelectedIndex = 0;
+
+            Assert.Equal(1, tabs.SelectedIndex);
+            Assert.Equal(new[] { (int)WX_CH455P_EventID.SetupMainView_TabDeselecting, (int)WX_CH455P_EventID.SetupMainView_TabChange, (int)WX_CH455P_EventID.SetupMainView_TabDeselecting }, events);
+            setup.Dispose();
         }
 
         [Fact]

@@ -25,6 +25,8 @@ namespace WX_CH455P_SettingTool
             this.tabCtrlSetup.SelectedIndex = 0;
             this.tabCtrlSetup.Size = new System.Drawing.Size(976, 560);
             this.tabCtrlSetup.TabIndex = 0;
+            this.tabCtrlSetup.SelectedIndexChanged += new System.EventHandler(this.tabCtrlSetup_SelectedIndexChanged);
+            this.tabCtrlSetup.Deselecting += new System.Windows.Forms.TabControlCancelEventHandler(this.tabCtrlSetup_Deselecting);
             // 
             // SetupMainView
             // 

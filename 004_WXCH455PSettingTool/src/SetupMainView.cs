@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace WX_CH455P_SettingTool
@@ -29,7 +30,13 @@ namespace WX_CH455P_SettingTool
 
         public void ClearPage()
         {
+            // The removed pages are disposed, and with them the page views on them.
+            TabPage[] tabPages = this.tabCtrlSetup.TabPages.Cast<TabPage>().ToArray();
             this.tabCtrlSetup.TabPages.Clear();
+            foreach (TabPage tabPage in tabPages)
+            {
+                tabPage.Dispose();
+            }
         }
 
         public PageBaseView GetCurrentTabpage()

@@ -232,7 +232,8 @@ namespace WX_CH455P_SettingTool
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // From the same six bytes that Equals compares.
+            return (this.TalkButton << 20) | (this.PageButton << 16) | (this.VoicePrompt << 12) | (this.CompatibilityMode << 8) | (this.DNR << 4) | this.AutoOff;
         }
 
         /// <summary>

@@ -423,10 +423,13 @@ namespace WX_CH455P_SettingTool
       // may already have succeeded, since the timer was started.
       if (IsUsbConnection && (_bbicInfo.VersionDSP_APP == "V-.--R--") && (String.IsNullOrEmpty(_bbicInfo.DSPStatus)))
       {
+        // GetBBICInfo keeps the timer running while the version is still unreadable.
         GetBBICInfo();
       }
-
-      _timerDspVersion.Stop();
+      else
+      {
+        _timerDspVersion.Stop();
+      }
     }
 
     //-----------------------------------------------------------------------------------
@@ -452,7 +455,7 @@ namespace WX_CH455P_SettingTool
         bool result = _mainModel.GetSettingData(model, out settingData);
         if (result)
         {
-          _pageSettingsView.SetSettingData(settingData);
+          _pageSettingsView.SetSettingData(_mainModel.GetSettingData());
           _mainView.SetAppTitle(_mainModel.GetAppTitle());
         }
 
@@ -845,6 +848,7 @@ namespace WX_CH455P_SettingTool
           vd.SetDialogTitle(WX_CH455P_SettingTool.Properties.Resources.WordID_VersionInfo);
           vd.SetCopyright(WX_CH455P_SettingTool.Properties.Resources.WordID_Copyright);
           vd.ShowDialog();
+          vd.Dispose();
           break;
 
         case (int)WX_CH455P_EventID.PageSettingsView_ChangeSetting:
@@ -1256,6 +1260,7 @@ namespace WX_CH455P_SettingTool
 
       // 進捗表示
       _progressView.ShowDialog();
+      _progressView.Dispose();
 
       // 終了時にスレッドをnullとして開放
       _thread = null;
@@ -1588,6 +1593,7 @@ namespace WX_CH455P_SettingTool
 
       // 進捗表示
       _progressView.ShowDialog();
+      _progressView.Dispose();
 
       // 終了時にスレッドをnullとして開放
       _thread = null;

@@ -381,32 +381,34 @@ namespace WX_CH455P_SettingTool
                         break;
                 }
                 _settingData.CompatibilityMode = 0;
-                // The comparison comes before the None remap below on purpose. Moving 3 to 1 only
-                // recodes the same "None" choice, so it must not count as a user-visible change or
-                // mark the file as modified.
+                // The None remap below is not compared here. Moving 3 to 1 only recodes the same
+                // "None" choice, so it must not count as a user-visible change or mark the file as
+                // modified.
                 if (!_settingData.Equals(settingOrg))
                 {
                     ret = true;
                     _settingUpdate = true;
                 }
-
-                // US None -> JP None
-                if (_settingData.VoicePrompt == 3)
-                {
-                    _settingData.VoicePrompt = 1;
-                }
             }
 
             else if ((this.StartUpModel == Model.JP) && (targetModel != "JP"))
             {
-                // JP None -> US None
-                if (_settingData.VoicePrompt == 1)
-                {
-                    _settingData.VoicePrompt = 3;
-                }
                 _settingData.CompatibilityMode = 0;
             }
             setting = _settingData.Clone();
+
+            // The None code differs by region. Only the copy for the device is recoded; the
+            // working copy keeps this tool's coding.
+            if ((this.StartUpModel == Model.US) && (targetModel != "US") && (setting.VoicePrompt == 3))
+            {
+                // US None -> JP None
+                setting.VoicePrompt = 1;
+            }
+            else if ((this.StartUpModel == Model.JP) && (targetModel != "JP") && (setting.VoicePrompt == 1))
+            {
+                // JP None -> US None
+                setting.VoicePrompt = 3;
+            }
             return ret;
         }
 
