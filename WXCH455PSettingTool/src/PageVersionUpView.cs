@@ -22,13 +22,13 @@ namespace WX_CH455P_SettingTool
             // Reused for every item; despite its name it holds button captions, not file paths.
             string[] tempFilePath = null;
 
-            // Items with an ItemID other than 26 or 27 are ignored, and a group whose item is
-            // absent keeps its designer text.
+            // Items with an ItemID other than VersionupBBIC or VersionupDSP are ignored, and a group
+            // whose item is absent keeps its designer text.
             foreach (PageData pageData in this.PageDataList)
             {
                 switch(pageData.ItemID)
                 {
-                    case 26:    //BBIC
+                    case (int)Define.ITEM_ID.VersionupBBIC:
                         {
                             //<グループ>
                             gb_BBIC.Text = pageData.Title;
@@ -46,7 +46,7 @@ namespace WX_CH455P_SettingTool
 
                             break;
                         }
-                    case 27:    //DSP
+                    case (int)Define.ITEM_ID.VersionupDSP:
                         {
                             //<グループ>
                             gb_DSP.Text = pageData.Title;
@@ -73,9 +73,8 @@ namespace WX_CH455P_SettingTool
         private void btn_BBIC_Browse_Click(object sender, EventArgs e)
         {
             //<ファイル選択要求イベント発生>
-            WX_CH455PEventArgs eventArgs = new WX_CH455PEventArgs(14);
-            // The page only raises the request with code 14; it opens no dialog itself. The four
-            // buttons use codes 14 and 15 for BBIC browse and update, and 16 and 17 for DSP.
+            WX_CH455PEventArgs eventArgs = new WX_CH455PEventArgs((int)WX_CH455P_EventID.PageVersionUpView_BBIC_Browse);
+            // The page only raises the request; it opens no dialog itself.
             OnPageBaseViewEvent(eventArgs);
         }
 
@@ -85,7 +84,7 @@ namespace WX_CH455P_SettingTool
         private void btn_DSP_Browse_Click(object sender, EventArgs e)
         {
             //<ファイル選択要求イベント発生>
-            WX_CH455PEventArgs eventArgs = new WX_CH455PEventArgs(16);
+            WX_CH455PEventArgs eventArgs = new WX_CH455PEventArgs((int)WX_CH455P_EventID.PageVersionUpView_DSP_Browse);
             OnPageBaseViewEvent(eventArgs);
         }
 
@@ -95,7 +94,7 @@ namespace WX_CH455P_SettingTool
         private void btn_BBIC_Update_Click(object sender, EventArgs e)
         {
             //<バージョンアップ開始要求イベント発生>
-            WX_CH455PEventArgs eventArgs = new WX_CH455PEventArgs(15);
+            WX_CH455PEventArgs eventArgs = new WX_CH455PEventArgs((int)WX_CH455P_EventID.PageVersionUpView_BBIC_Update);
             // No path is passed with the request; the handler is expected to read it back through
             // GetHexFilePath_BBIC.
             OnPageBaseViewEvent(eventArgs);
@@ -107,7 +106,7 @@ namespace WX_CH455P_SettingTool
         private void btn_DSP_Update_Click(object sender, EventArgs e)
         {
             //<バージョンアップ開始要求イベント発生>
-            WX_CH455PEventArgs eventArgs = new WX_CH455PEventArgs(17);
+            WX_CH455PEventArgs eventArgs = new WX_CH455PEventArgs((int)WX_CH455P_EventID.PageVersionUpView_DSP_Update);
             OnPageBaseViewEvent(eventArgs);
         }
 

@@ -222,8 +222,8 @@ namespace WX_CH455P_SettingTool
         }
 
         /// <summary>
-        /// Replaces captions by item ID; IDs outside 7 to 14 are ignored, and a later duplicate ID
-        /// overwrites an earlier one.
+        /// Replaces captions by item ID; IDs other than the Status ones are ignored, and a later
+        /// duplicate ID overwrites an earlier one.
         /// </summary>
         protected override void SetPageData()
         {
@@ -231,30 +231,30 @@ namespace WX_CH455P_SettingTool
             {
                 switch (data.ItemID)
                 {
-                    case 7:
+                    case (int)Define.ITEM_ID.StatusNowFirmwareInfo:
                         // Captions from page data override the designer defaults set in
                         // InitializeComponent.
                         this.gb_NowFirmwareInfo.Text = data.Title;
                         break;
-                    case 8:
+                    case (int)Define.ITEM_ID.StatusConnection:
                         this.lbl_Connection.Text = data.Title;
                         break;
-                    case 9:
+                    case (int)Define.ITEM_ID.StatusBBICVer:
                         this.lbl_BBIC.Text = data.Title;
                         break;
-                    case 10:
+                    case (int)Define.ITEM_ID.StatusDSP_IPLVer:
                         this.lbl_DSP_IPL.Text = data.Title;
                         break;
-                    case 11:
+                    case (int)Define.ITEM_ID.StatusDSP_APPVer:
                         this.lbl_DSP_APP.Text = data.Title;
                         break;
-                    case 12:
+                    case (int)Define.ITEM_ID.StatusDectID:
                         this.lbl_DectID.Text = data.Title;
                         break;
-                    case 13:
+                    case (int)Define.ITEM_ID.StatusModel:
                         this.lbl_Model.Text = data.Title;
                         break;
-                    case 14:
+                    case (int)Define.ITEM_ID.StatusDspError:
                         // An empty or null title hides the error icon; any other text shows it and
                         // becomes its tooltip.
                         bool isVisible = string.IsNullOrEmpty(data.Title) ? false : true;
