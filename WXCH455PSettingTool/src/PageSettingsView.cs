@@ -196,10 +196,10 @@ namespace WX_CH455P_SettingTool {
 			// Device code 0 means PTT and 1 means talk lock. Any other value leaves the current
 			// choice unchanged.
 			switch (value) {
-				case 0:
+				case (byte)Define.TalkButtonID.PTT:
 					rb_TalkButton_PTT.Checked = true;
 					break;
-				case 1:
+				case (byte)Define.TalkButtonID.TalkLock:
 					rb_TalkButton_TalkLock.Checked = true;
 					break;
 			}
@@ -207,10 +207,10 @@ namespace WX_CH455P_SettingTool {
 		// Page Button
 		private void SetRadio_PageButton(byte value) {
 			switch (value) {
-				case 0:
+				case (byte)Define.PageButtonID.PTP:
 					rb_PageButton_PTP.Checked = true;
 					break;
-				case 1:
+				case (byte)Define.PageButtonID.PageLock:
 					rb_PageButton_PageLock.Checked = true;
 					break;
 			}
@@ -218,10 +218,10 @@ namespace WX_CH455P_SettingTool {
 		// Compatibility mode
 		private void SetRadio_CompatibilityMode(byte value) {
 			switch (value) {
-				case 0:
+				case (byte)Define.CompatibilityModeID.WXCC411_412:
 					rb_CompatibilityMode_CC410.Checked = true;
 					break;
-				case 1:
+				case (byte)Define.CompatibilityModeID.WXCT3010:
 					rb_CompatibilityMode_CT3010.Checked = true;
 					break;
 			}
@@ -230,16 +230,16 @@ namespace WX_CH455P_SettingTool {
 		private void SetRadio_DNR(byte value) {
 			// Codes 0 to 3 map None to High. Other values keep the previous selection.
 			switch (value) {
-				case 0:
+				case (byte)Define.DNRID.None:
 					rb_DNR_None.Checked = true;
 					break;
-				case 1:
+				case (byte)Define.DNRID.Low:
 					rb_DNR_Low.Checked = true;
 					break;
-				case 2:
+				case (byte)Define.DNRID.Mid:
 					rb_DNR_Mid.Checked = true;
 					break;
-				case 3:
+				case (byte)Define.DNRID.High:
 					rb_DNR_High.Checked = true;
 					break;
 			}
@@ -247,10 +247,10 @@ namespace WX_CH455P_SettingTool {
 		// AutoOff
 		private void SetRadio_AutoOff(byte value) {
 			switch (value) {
-				case 0:
+				case (byte)Define.AutoOffID.OFF:
 					rb_AutoOff_Off.Checked = true;
 					break;
-				case 1:
+				case (byte)Define.AutoOffID.ON:
 					rb_AutoOff_On.Checked = true;
 					break;
 			}
@@ -258,21 +258,21 @@ namespace WX_CH455P_SettingTool {
 
 		// Talk Button
 		private byte GetRadio_TalkButton() {
-			byte value = 0;
-			if (rb_TalkButton_TalkLock.Checked) value = 1;
+			byte value = (byte)Define.TalkButtonID.PTT;
+			if (rb_TalkButton_TalkLock.Checked) value = (byte)Define.TalkButtonID.TalkLock;
 			return value;
 		}
 		// Page Button
 		private byte GetRadio_PageButton() {
-			byte value = 0;
-			if (rb_PageButton_PageLock.Checked) value = 1;
+			byte value = (byte)Define.PageButtonID.PTP;
+			if (rb_PageButton_PageLock.Checked) value = (byte)Define.PageButtonID.PageLock;
 			return value;
 		}
 		// Compatibility mode
 		private byte GetRadio_CompatibilityMode() {
 			// Any state other than CC411/CC412 checked reads as 1.
-			byte value = 1;
-			if (rb_CompatibilityMode_CC410.Checked) value = 0;
+			byte value = (byte)Define.CompatibilityModeID.WXCT3010;
+			if (rb_CompatibilityMode_CC410.Checked) value = (byte)Define.CompatibilityModeID.WXCC411_412;
 			return value;
 		}
 		// DNR
@@ -280,21 +280,21 @@ namespace WX_CH455P_SettingTool {
 			// If none of None, Low or Mid is checked, the result is 3, the same as High.
 			byte value = 0;
 			if (rb_DNR_None.Checked) {
-				value = 0;
+				value = (byte)Define.DNRID.None;
 			} else if (rb_DNR_Low.Checked) {
-				value = 1;
+				value = (byte)Define.DNRID.Low;
 			} else if (rb_DNR_Mid.Checked) {
-				value = 2;
+				value = (byte)Define.DNRID.Mid;
 			} else {
-				value = 3;
+				value = (byte)Define.DNRID.High;
 			}
 			return value;
 		}
 		// AutoOff
 		private byte GetRadio_AutoOff() {
 			// Only OFF checked gives 0. Everything else reads as 1.
-			byte value = 1;
-			if (rb_AutoOff_Off.Checked) value = 0;
+			byte value = (byte)Define.AutoOffID.ON;
+			if (rb_AutoOff_Off.Checked) value = (byte)Define.AutoOffID.OFF;
 			return value;
 		}
 

@@ -9,12 +9,12 @@ namespace WX_CH455P_SettingTool
         {
             // The defaults are Talk Lock, Page Lock, English, compatibility 0, DNR Low and
             // auto-off Off.
-            this.TalkButton = 1;
-            this.PageButton = 1;
-            this.VoicePrompt = 0;
-            this.CompatibilityMode = 0;
-            this.DNR = 1;
-            this.AutoOff = 0;
+            this.TalkButton = (byte)Define.TalkButtonID.TalkLock;
+            this.PageButton = (byte)Define.PageButtonID.PageLock;
+            this.VoicePrompt = (byte)Define.VoicePromptID.English;
+            this.CompatibilityMode = (byte)Define.CompatibilityModeID.WXCC411_412;
+            this.DNR = (byte)Define.DNRID.Low;
+            this.AutoOff = (byte)Define.AutoOffID.OFF;
         }
 
         // Property
@@ -244,17 +244,17 @@ namespace WX_CH455P_SettingTool
             int ret = 0;
             switch (lang)
             {
-                case 0:     // English
-                    ret = 0;
+                case (byte)Define.VoicePromptID.English:
+                    ret = (int)Define.VoicePromptID_Int.English;
                     break;
-                case 2:     // Spanish
-                    ret = 2;
+                case (byte)Define.VoicePromptID.Spanish:
+                    ret = (int)Define.VoicePromptID_Int.Spanish;
                     break;
-                case 1:     // French
-                    ret = 1;
+                case (byte)Define.VoicePromptID.French:
+                    ret = (int)Define.VoicePromptID_Int.French;
                     break;
-                case 3:     // None
-                    ret = 3;
+                case (byte)Define.VoicePromptID.None:
+                    ret = (int)Define.VoicePromptID_Int.None;
                     break;
             }
             return ret;
@@ -268,17 +268,17 @@ namespace WX_CH455P_SettingTool
             byte ret = 0;
             switch (lang)
             {
-                case 0:     // English
-                    ret = 0;
+                case (int)Define.VoicePromptID_Int.English:
+                    ret = (byte)Define.VoicePromptID.English;
                     break;
-                case 2:     // Spanish
-                    ret = 2;
+                case (int)Define.VoicePromptID_Int.Spanish:
+                    ret = (byte)Define.VoicePromptID.Spanish;
                     break;
-                case 1:     // French
-                    ret = 1;
+                case (int)Define.VoicePromptID_Int.French:
+                    ret = (byte)Define.VoicePromptID.French;
                     break;
-                case 3:     // None
-                    ret = 3;
+                case (int)Define.VoicePromptID_Int.None:
+                    ret = (byte)Define.VoicePromptID.None;
                     break;
             }
             return ret;

@@ -640,7 +640,7 @@ namespace WX_CH455P_SettingTool
         // 日本向けの場合は互換性設定を0にする。
         if (_mainModel.StartUpModel == WX_CH455P_MainModel.Model.JP)
         {
-          settingData.CompatibilityMode = 0;
+          settingData.CompatibilityMode = (byte)Define.CompatibilityModeID.WXCC411_412;
         }
 
          // 通信から、DnR設定を取ってくる

@@ -87,10 +87,10 @@ namespace WX_CH455P_SettingTool
                 // Each item carries its stored code explicitly, so the list order need not match
                 // the codes. The US region uses codes 0..3, with 3 for None.
                 pageData.SelectedRange = new ComboItemInfo[] {
-                                                new ComboItemInfo(0, Resources.WordID_LangEnglish),
-                                                new ComboItemInfo(1, Resources.WordID_LangFrench),
-                                                new ComboItemInfo(2, Resources.WordID_LangSpanish),
-                                                new ComboItemInfo(3, Resources.WordID_LangNone),
+                                                new ComboItemInfo((int)Define.VoicePromptID_Int.English, Resources.WordID_LangEnglish),
+                                                new ComboItemInfo((int)Define.VoicePromptID_Int.French, Resources.WordID_LangFrench),
+                                                new ComboItemInfo((int)Define.VoicePromptID_Int.Spanish, Resources.WordID_LangSpanish),
+                                                new ComboItemInfo((int)Define.VoicePromptID_Int.None, Resources.WordID_LangNone),
                                             };
             }
             else
@@ -98,8 +98,8 @@ namespace WX_CH455P_SettingTool
                 // The JP region offers only two codes, and here 1 means None, not French as in US
                 // coding.
                 pageData.SelectedRange = new ComboItemInfo[] {
-                                                new ComboItemInfo(0, Resources.WordID_LangEnglish),
-                                                new ComboItemInfo(1, Resources.WordID_LangNone),
+                                                new ComboItemInfo((int)Define.VoicePromptID_Int.English, Resources.WordID_LangEnglish),
+                                                new ComboItemInfo((int)Define.VoicePromptID_Int.None_JP, Resources.WordID_LangNone),
                                             };
             }
             ret.Add(pageData);
@@ -375,12 +375,12 @@ namespace WX_CH455P_SettingTool
             {
                 switch (_settingData.VoicePrompt)
                 {
-                    case 2:     // Spanish
-                    case 1:     // French
-                        _settingData.VoicePrompt = 0;
+                    case (byte)Define.VoicePromptID.Spanish:
+                    case (byte)Define.VoicePromptID.French:
+                        _settingData.VoicePrompt = (byte)Define.VoicePromptID.English;
                         break;
                 }
-                _settingData.CompatibilityMode = 0;
+                _settingData.CompatibilityMode = (byte)Define.CompatibilityModeID.WXCC411_412;
                 // The None remap below is not compared here. Moving 3 to 1 only recodes the same
                 // "None" choice, so it must not count as a user-visible change or mark the file as
                 // modified.
@@ -393,21 +393,21 @@ namespace WX_CH455P_SettingTool
 
             else if ((this.StartUpModel == Model.JP) && (targetModel != "JP"))
             {
-                _settingData.CompatibilityMode = 0;
+                _settingData.CompatibilityMode = (byte)Define.CompatibilityModeID.WXCC411_412;
             }
             setting = _settingData.Clone();
 
             // The None code differs by region. Only the copy for the device is recoded; the
             // working copy keeps this tool's coding.
-            if ((this.StartUpModel == Model.US) && (targetModel != "US") && (setting.VoicePrompt == 3))
+            if ((this.StartUpModel == Model.US) && (targetModel != "US") && (setting.VoicePrompt == (byte)Define.VoicePromptID.None))
             {
                 // US None -> JP None
-                setting.VoicePrompt = 1;
+                setting.VoicePrompt = (byte)Define.VoicePromptID.None_JP;
             }
-            else if ((this.StartUpModel == Model.JP) && (targetModel != "JP") && (setting.VoicePrompt == 1))
+            else if ((this.StartUpModel == Model.JP) && (targetModel != "JP") && (setting.VoicePrompt == (byte)Define.VoicePromptID.None_JP))
             {
                 // JP None -> US None
-                setting.VoicePrompt = 3;
+                setting.VoicePrompt = (byte)Define.VoicePromptID.None;
             }
             return ret;
         }
@@ -422,9 +422,9 @@ namespace WX_CH455P_SettingTool
             if ((this.StartUpModel == Model.US) && (targetModel != "US"))
             {
                 // JP None -> US None
-                if (value == 1)
+                if (value == (byte)Define.VoicePromptID.None_JP)
                 {
-                    ret = 3;
+                    ret = (byte)Define.VoicePromptID.None;
                 }
             }
             else if ((this.StartUpModel == Model.JP) && (targetModel != "JP"))
@@ -445,15 +445,15 @@ namespace WX_CH455P_SettingTool
             byte ret = 0;
             switch (value)
             {
-                case 2:     // Spanish
-                case 1:     // French
-                    ret = 0;
+                case (byte)Define.VoicePromptID.Spanish:
+                case (byte)Define.VoicePromptID.French:
+                    ret = (byte)Define.VoicePromptID.English;
                     break;
-                case 3:     // None
-                    ret = 1;
+                case (byte)Define.VoicePromptID.None:
+                    ret = (byte)Define.VoicePromptID.None_JP;
                     break;
                 default:
-                    ret = 0;
+                    ret = (byte)Define.VoicePromptID.English;
                     break;
             }
             return ret;
@@ -484,10 +484,10 @@ namespace WX_CH455P_SettingTool
             string ret = string.Empty;
             switch (data)
             {
-                case 0:
+                case (byte)Define.TalkButtonID.PTT:
                     ret = Resources.WordID_PTT;
                     break;
-                case 1:
+                case (byte)Define.TalkButtonID.TalkLock:
                     ret = Resources.WordID_TalkLock;
                     break;
             }
@@ -499,10 +499,10 @@ namespace WX_CH455P_SettingTool
             string ret = string.Empty;
             switch (data)
             {
-                case 0:
+                case (byte)Define.PageButtonID.PTP:
                     ret = Resources.WordID_PTP;
                     break;
-                case 1:
+                case (byte)Define.PageButtonID.PageLock:
                     ret = Resources.WordID_PageLock;
                     break;
             }
@@ -520,16 +520,16 @@ namespace WX_CH455P_SettingTool
             {
                 switch (data)
                 {
-                    case 0:
+                    case (byte)Define.VoicePromptID.English:
                         ret = Resources.WordID_LangEnglish;
                         break;
-                    case 2:
+                    case (byte)Define.VoicePromptID.Spanish:
                         ret = Resources.WordID_LangSpanish;
                         break;
-                    case 1:
+                    case (byte)Define.VoicePromptID.French:
                         ret = Resources.WordID_LangFrench;
                         break;
-                    case 3:
+                    case (byte)Define.VoicePromptID.None:
                         ret = Resources.WordID_LangNone;
                         break;
                 }
@@ -538,10 +538,10 @@ namespace WX_CH455P_SettingTool
             {
                 switch (data)
                 {
-                    case 0:
+                    case (byte)Define.VoicePromptID.English:
                         ret = Resources.WordID_LangEnglish;
                         break;
-                    case 1:
+                    case (byte)Define.VoicePromptID.None_JP:
                         ret = Resources.WordID_LangNone;
                         break;
                 }
@@ -554,10 +554,10 @@ namespace WX_CH455P_SettingTool
             string ret = string.Empty;
             switch (data)
             {
-                case 0:
+                case (byte)Define.CompatibilityModeID.WXCC411_412:
                     ret = Resources.WordID_Model_WX_CC411_CC412;
                     break;
-                case 1:
+                case (byte)Define.CompatibilityModeID.WXCT3010:
                     ret = Resources.WordID_Model_WX_CT3010;
                     break;
             }
@@ -569,16 +569,16 @@ namespace WX_CH455P_SettingTool
             string ret = string.Empty;
             switch (data)
             {
-                case 0:
+                case (byte)Define.DNRID.None:
                     ret = Resources.WordID_DnrNone;
                     break;
-                case 1:
+                case (byte)Define.DNRID.Low:
                     ret = Resources.WordID_DnrLow;
                     break;
-                case 2:
+                case (byte)Define.DNRID.Mid:
                     ret = Resources.WordID_DnrMid;
                     break;
-                case 3:
+                case (byte)Define.DNRID.High:
                     ret = Resources.WordID_DnrHigh;
                     break;
             }
@@ -590,10 +590,10 @@ namespace WX_CH455P_SettingTool
             string ret = string.Empty;
             switch (data)
             {
-                case 0:
+                case (byte)Define.AutoOffID.OFF:
                     ret = Resources.WordID_Off;
                     break;
-                case 1:
+                case (byte)Define.AutoOffID.ON:
                     ret = Resources.WordID_On;
                     break;
             }
@@ -616,7 +616,7 @@ namespace WX_CH455P_SettingTool
             // "None" (3), becomes English (0) rather than None.
             if ((this.StartUpModel == Model.JP) && (readData.VoicePrompt > 1))
             {
-                readData.VoicePrompt = 0;
+                readData.VoicePrompt = (byte)Define.VoicePromptID.English;
             }
 
             // The working copy and the baseline both take the loaded values, so the file starts
