@@ -159,7 +159,7 @@ namespace WXCH455Tests
             FormHelper.PumpUntil(() => receive.Enabled && controller.IsUsbConnection);
 
             // Attach: the firmware panel is filled from the device.
-            StatusView status = FormHelper.Field<StatusView>(controller, "_statuView");
+            StatusView status = FormHelper.Field<StatusView>(controller, "_statusView");
             Assert.Equal("V1.00R00", FormHelper.Field<Label>(status, "lbl_DSP_APPVer").Text);
             Assert.Equal("01 20 20 9D 97", FormHelper.Field<Label>(status, "lbl_DectIDVal").Text);
             Assert.Equal("US", FormHelper.Field<Label>(status, "lbl_ModelVal").Text);

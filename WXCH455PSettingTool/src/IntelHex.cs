@@ -52,12 +52,12 @@ namespace WX_CH455P_SettingTool
                 {
                     try
                     {
-                        string monitoringData = aes.Decrypt(reader.ReadToEnd(),
+                        string decryptedData = aes.Decrypt(reader.ReadToEnd(),
                                                             temporaryIV,
                                                             temporaryKEY
                                                             );
 
-                        data = monitoringData.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+                        data = decryptedData.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
                     }
                     catch (Exception e)
                     {

@@ -26,7 +26,7 @@ namespace WX_CH455P_SettingTool {
 			string[][] strArrayArray = null;
 			ComboItemInfo[] cmbItemInfo = null;
 			foreach (PageData data in PageDataList) {
-				Func<Label, Label> pArrageFromRightLabel = null;
+				Func<Label, Label> makeRowLabel = null;
 				switch (data.ItemID) {
 					case (int)Define.ITEM_ID.SettingsSettings:
 						gb_Settings.Text = data.Title;
@@ -90,13 +90,13 @@ namespace WX_CH455P_SettingTool {
 						strArrayArray = (string[][])data.SelectedRange;
 						int rowIdx = 0;
 						foreach (string[] strArrayArrayItem in strArrayArray) {
-							if (pArrageFromRightLabel == null) {
+							if (makeRowLabel == null) {
 								// The lambda is built once but reads rowIdx when called, so each
 								// new label lands one row lower. Rows step by Height - 1 so
 								// neighbouring borders overlap by a pixel. With the designer's
 								// 60-pixel rows starting at Y 32, row 1 sits at 91 and row 2 at
 								// 150.
-								pArrageFromRightLabel = sLabel => {
+								makeRowLabel = sLabel => {
 									return new Label() {
 										BackColor = sLabel.BackColor,
 										AutoSize = sLabel.AutoSize,
@@ -121,9 +121,9 @@ namespace WX_CH455P_SettingTool {
 								valueLabel = lbl_SettingValue;
 
 							} else {
-								columnLabel = pArrageFromRightLabel(lbl_Setting);
+								columnLabel = makeRowLabel(lbl_Setting);
 								gb_PPNowSettings.Controls.Add(columnLabel);
-								valueLabel = pArrageFromRightLabel(lbl_SettingValue);
+								valueLabel = makeRowLabel(lbl_SettingValue);
 								gb_PPNowSettings.Controls.Add(valueLabel);
 							}
 							columnLabel.Text = strArrayArrayItem[0];

@@ -19,8 +19,8 @@ namespace WX_CH455P_SettingTool
         protected override void SetPageData()
         {
 
-            // Reused for every item; despite its name it holds button captions, not file paths.
-            string[] tempFilePath = null;
+            // Reused for every item: the Browse and Update button captions.
+            string[] buttonCaptions = null;
 
             // Items with an ItemID other than VersionupBBIC or VersionupDSP are ignored, and a group
             // whose item is absent keeps its designer text.
@@ -34,15 +34,15 @@ namespace WX_CH455P_SettingTool
                             gb_BBIC.Text = pageData.Title;
 
                             //<参照ボタンの文字列>
-                            tempFilePath = (string[])pageData.SelectedRange;
+                            buttonCaptions = (string[])pageData.SelectedRange;
                             // SelectedRange must be a string array of at least two entries: [0] is
                             // the Browse caption and [1] the Update caption. Any other type throws
                             // InvalidCastException, and fewer entries throw
                             // IndexOutOfRangeException.
-                            btn_BBIC_Browse.Text = tempFilePath[0];
+                            btn_BBIC_Browse.Text = buttonCaptions[0];
 
                             //<更新ボタンの文字列>
-                            btn_BBIC_Update.Text = tempFilePath[1];
+                            btn_BBIC_Update.Text = buttonCaptions[1];
 
                             break;
                         }
@@ -52,13 +52,13 @@ namespace WX_CH455P_SettingTool
                             gb_DSP.Text = pageData.Title;
 
                             //<参照ボタンの文字列>
-                            tempFilePath = (string[])pageData.SelectedRange;
+                            buttonCaptions = (string[])pageData.SelectedRange;
                             // Same layout as the BBIC entry: [0] Browse caption, [1] Update
                             // caption.
-                            btn_DSP_Browse.Text = tempFilePath[0];
+                            btn_DSP_Browse.Text = buttonCaptions[0];
 
                             //<更新ボタンの文字列>
-                            btn_DSP_Update.Text = tempFilePath[1];
+                            btn_DSP_Update.Text = buttonCaptions[1];
 
                             break;
                         }

@@ -20,7 +20,7 @@ namespace WX_CH455P_SettingTool
     //-----------------------------------------------------------------------------------
     // 外部公開ビュー
     protected WX_CH455P_MainView _mainView;                // 本体用ビュー格納用
-    protected StatusView _statuView;                       // ステータス表示用ビュー格納用
+    protected StatusView _statusView;                      // ステータス表示用ビュー格納用
 
     // 外部公開ビュー(タブぺージ)
     protected PageSettingsView _pageSettingsView;          // 本体設定用ビュー格納用
@@ -155,14 +155,14 @@ namespace WX_CH455P_SettingTool
     {
       // 各View領域のGenerate
       _mainView      = new WX_CH455P_MainView();
-      _statuView     = new StatusView();
+      _statusView    = new StatusView();
       _setupMainView = new SetupMainView();
       
       // Model領域のGenerate
       _mainModel = new WX_CH455P_MainModel();
 
       // 各View領域のサブビュー登録
-      _mainView.SetStatusView(_statuView);
+      _mainView.SetStatusView(_statusView);
       _mainView.SetSetupView(_setupMainView);
 
       // タブページの生成
@@ -354,7 +354,7 @@ namespace WX_CH455P_SettingTool
         }
 
         // バージョン表示をするGUIフォームに出力する。
-        _statuView.SetBBICInfo(
+        _statusView.SetBBICInfo(
                                _bbicInfo.VersionBBIC, 
 			       _bbicInfo.VersionDSP_IPL, 
 			       _bbicInfo.VersionDSP_APP,	
@@ -792,7 +792,7 @@ namespace WX_CH455P_SettingTool
           this._mainView.SetAppTitle(_mainModel.GetAppTitle());
 
           // ステータスビューにページデータを登録
-          this._statuView.SetPageData(_mainModel.GetPageData_StatusView());
+          this._statusView.SetPageData(_mainModel.GetPageData_StatusView());
 
           // メインビューにメニュー用ページデータを登録
           this._mainView.SetPageData(_mainModel.GetPageData_MenuStrip());
@@ -1037,7 +1037,7 @@ namespace WX_CH455P_SettingTool
 
         // 書き込み対象データのチェックサムとデータ量
         ushort verify_sum = 0;      // verify        チェックサム
-        int line_num = 0;         // 書き込み対象データのバイト数
+        int total_length = 0;       // 書き込み対象データのバイト数
 
         // 書き込み開始位置(アドレス0x000F1000のデータ行)
         bool start_found = false;
@@ -1087,7 +1087,7 @@ namespace WX_CH455P_SettingTool
               // 0xFF add up to 76500, which is stored as 10964.
               verify_sum += Convert.ToByte(data.Substring(j * 2, 2), 16);
             }
-            line_num += data_length;
+            total_length += data_length;
           }
           base_count++;
         }
@@ -1115,7 +1115,7 @@ namespace WX_CH455P_SettingTool
         };
 
         // 溜めたデータをBBICへ書き込む
-        System.Action start_wright = () =>
+        System.Action start_write = () =>
         {
           _comProtocol.FlushWriteBBIC(
             string.Format("{0:X4}", writeOutLength),
@@ -1137,7 +1137,7 @@ namespace WX_CH455P_SettingTool
           // The device checks the whole image against these two numbers, so both count only the
           // Data Records from the 0x000F1000 line on. They are worked out before any write, which
           // is why the file is walked twice.
-          _comProtocol.MigrationVersionUpBBIC((int)line_num, verify_sum);
+          _comProtocol.MigrationVersionUpBBIC((int)total_length, verify_sum);
           // 【'p'prepare_end()】
 
           // 【'f'fw_update() 内蔵Flash書き換え】
@@ -1173,7 +1173,7 @@ namespace WX_CH455P_SettingTool
                   // 送信上限を超えるならば、先にこれまで溜めたデータの送信を行う。
                   if (writeOutLength + data_length > 480)
                   {
-                    start_wright();
+                    start_write();
                     writeOutLength = 0;
                   }
                   // writeData is reset only when a new block starts, so the records in a block are
@@ -1201,7 +1201,7 @@ namespace WX_CH455P_SettingTool
           // 未送信の残りデータが残っていても送信
           if (writeOutLength > 0)
           {
-            start_wright();
+            start_write();
           }
 
           // 【'r' reset for INTISO】
@@ -1398,12 +1398,12 @@ namespace WX_CH455P_SettingTool
 
         // 次に来ると想定されるアドレス。アドレスが連続しない場合は
         // そこまでのデータを送信し、新たな先頭アドレスから溜め直す。
-        int shortnextAddr = 0;
+        int nextAddr = 0;
         int outLength = 0;
         string data = string.Empty;
 
         // 溜めたデータをDSPへ書き込む
-        Action start_wright = () =>
+        Action start_write = () =>
         {
           // データ部のチェックサムを算出する
           ushort sum = 0;
@@ -1471,7 +1471,7 @@ namespace WX_CH455P_SettingTool
           // 送信するデータを記録しておく、領域をクリアさせる。
           baseAddr = string.Empty;
           iTopAddr = 0;
-          shortnextAddr = 0;
+          nextAddr = 0;
           outLength = 0;
           data = string.Empty;
           foreach (string line in hexData)
@@ -1493,7 +1493,7 @@ namespace WX_CH455P_SettingTool
                 // base.
                 if (outLength > 0)
                 {
-                  start_wright();
+                  start_write();
                   outLength = 0;
                 }
 
@@ -1507,27 +1507,27 @@ namespace WX_CH455P_SettingTool
                 // 送信上限を超えるならば、先にこれまで溜めたデータの送信を行う。
                 if (outLength + data_length > 480)
                 {
-                  start_wright();
+                  start_write();
                   outLength = 0;
                 }
 
                 // アドレスが飛んでいる場合は
                 // 現在のデータを打ち切り転送する。
-                if (outLength != 0 && shortnextAddr != offset)
+                if (outLength != 0 && nextAddr != offset)
                 {
-                  start_wright();
+                  start_write();
                   outLength = 0;
                 }
 
                 if (outLength == 0)
                 {
                   iTopAddr = offset;
-                  shortnextAddr = iTopAddr;
+                  nextAddr = iTopAddr;
                   data = string.Empty;
                 }
 
                 // 「次のアドレス候補」を作る
-                shortnextAddr += data_length;
+                nextAddr += data_length;
 
                 // 送信するデータをまとめる。
                 outLength += data_length;
@@ -1545,7 +1545,7 @@ namespace WX_CH455P_SettingTool
           // 残存データが残っていたら、切り捨てずに処理を行う。
           if (outLength > 0)
           {
-            start_wright();
+            start_write();
           }
 
           // 'r' reset for INTISO
@@ -1761,15 +1761,15 @@ namespace WX_CH455P_SettingTool
       if (connection)
       {
         // 接続状態ラベル
-        _statuView.SetUsbConnection(WX_CH455P_SettingTool.Properties.Resources.WordID_Connected, System.Drawing.Color.White, System.Drawing.Color.DeepSkyBlue);
+        _statusView.SetUsbConnection(WX_CH455P_SettingTool.Properties.Resources.WordID_Connected, System.Drawing.Color.White, System.Drawing.Color.DeepSkyBlue);
       }
       else
       {
         // 接続状態ラベル
-        _statuView.SetUsbConnection(WX_CH455P_SettingTool.Properties.Resources.WordID_Disconnected, System.Drawing.Color.White, System.Drawing.Color.DimGray);
+        _statusView.SetUsbConnection(WX_CH455P_SettingTool.Properties.Resources.WordID_Disconnected, System.Drawing.Color.White, System.Drawing.Color.DimGray);
         // BBIC情報
         _bbicInfo.Clear();
-        _statuView.SetBBICInfo(_bbicInfo.VersionBBIC, _bbicInfo.VersionDSP_IPL, _bbicInfo.VersionDSP_APP, _bbicInfo.DSPStatus, _bbicInfo.DectID, _bbicInfo.Model);
+        _statusView.SetBBICInfo(_bbicInfo.VersionBBIC, _bbicInfo.VersionDSP_IPL, _bbicInfo.VersionDSP_APP, _bbicInfo.DSPStatus, _bbicInfo.DectID, _bbicInfo.Model);
 
         // 現在の本体設定
         _pageSettingsView.ClearNowPPSettingData();
