@@ -18,7 +18,7 @@ namespace WX_CH455P_SettingTool
             String tempFontFamilyName;
             float tempFontSize;
             tempFontFamilyName = "MS UI Gothic";
-            tempFontSize = (float)(13);
+            tempFontSize = 13;
             // A pixel size overrides the designer font, and with AutoScaleMode None nothing
             // rescales it; 13 px is 9.75 pt at 96 DPI.
             this.Font = new Font(tempFontFamilyName, tempFontSize, GraphicsUnit.Pixel);

@@ -20,13 +20,13 @@ namespace WX_CH455P_SettingTool
             // None: 13 px equals the designer's 9.75 pt at 96 DPI (13 × 72 / 96 = 9.75).
             float tempFontSize;
             tempFontFamilyName = "MS UI Gothic";
-            tempFontSize = (float)(13);
+            tempFontSize = 13;
 
             //<Form初期化>
             this.Font = new Font(tempFontFamilyName, tempFontSize, GraphicsUnit.Pixel);
 
             //<ラベル：アプリケーション名とバージョン>
-            tempFontSize = (float)(16);
+            tempFontSize = 16;
             // This label has its own font in the designer, so it does not pick up the form font
             // and must be set itself; 16 px equals its designer 12 pt at 96 DPI.
             this.lbl_AppNameAndVer.Font = new Font(tempFontFamilyName, tempFontSize, GraphicsUnit.Pixel);

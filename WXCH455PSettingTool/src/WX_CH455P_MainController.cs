@@ -328,13 +328,13 @@ namespace WX_CH455P_SettingTool
             DspErrorDetail= WX_CH455P_SettingTool.Properties.Resources.WordID_DSPStatus_FirmwareError;
             break;
           case "02":   // 通信系異常
-            DspErrorDetail = WX_CH455P_SettingTool.Properties.Resources.WordID_DSPStatus_CommunicationError;;
+            DspErrorDetail = WX_CH455P_SettingTool.Properties.Resources.WordID_DSPStatus_CommunicationError;
             break;
           case "03":   // 音声信号異常
-            DspErrorDetail = WX_CH455P_SettingTool.Properties.Resources.WordID_DSPStatus_SignalError;;
+            DspErrorDetail = WX_CH455P_SettingTool.Properties.Resources.WordID_DSPStatus_SignalError;
             break;
           case "04":   // マイク入力異常
-            DspErrorDetail = WX_CH455P_SettingTool.Properties.Resources.WordID_DSPStatus_MicrophoneError;;
+            DspErrorDetail = WX_CH455P_SettingTool.Properties.Resources.WordID_DSPStatus_MicrophoneError;
           break;
         }
 
@@ -399,7 +399,7 @@ namespace WX_CH455P_SettingTool
         _timerDspVersion.Stop();
         
         // 通信失敗した時の情報をGUIに表示する。
-        MessageBox.Show((IWin32Window)_mainView, WX_CH455P_SettingTool.Properties.Resources.WordID_Msg_CommunicationFail, WX_CH455P_SettingTool.Properties.Resources.WordID_AppName,MessageBoxButtons.OK, MessageBoxIcon.Error);
+        MessageBox.Show(_mainView, WX_CH455P_SettingTool.Properties.Resources.WordID_Msg_CommunicationFail, WX_CH455P_SettingTool.Properties.Resources.WordID_AppName,MessageBoxButtons.OK, MessageBoxIcon.Error);
         return false;
       }
 
@@ -687,7 +687,7 @@ namespace WX_CH455P_SettingTool
           // 進捗表示を更新
           _progressView.SetProgressBarStyle(ProgressBarStyle.Continuous);
           _progressView.SetProgress(0);
-          _progressView.SetMessage(WX_CH455P_SettingTool.Properties.Resources.WordID_Msg_VersionUpBBIC_Success);;
+          _progressView.SetMessage(WX_CH455P_SettingTool.Properties.Resources.WordID_Msg_VersionUpBBIC_Success);
 
           // メッセージ表示
           MessageBox.Show(_mainView, WX_CH455P_SettingTool.Properties.Resources.WordID_Msg_VersionUpBBIC_Success, WX_CH455P_SettingTool.Properties.Resources.WordID_AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1027,7 +1027,7 @@ namespace WX_CH455P_SettingTool
         int max = hexData.Length;
 
         // 進捗表示の単位(上限が100になります)
-        double step = (double)100 / (double)max;
+        double step = (double)100 / max;
 
         // 進捗表示の内容
         double progress = 0;
@@ -1137,7 +1137,7 @@ namespace WX_CH455P_SettingTool
           // The device checks the whole image against these two numbers, so both count only the
           // Data Records from the 0x000F1000 line on. They are worked out before any write, which
           // is why the file is walked twice.
-          _comProtocol.MigrationVersionUpBBIC((int)total_length, verify_sum);
+          _comProtocol.MigrationVersionUpBBIC(total_length, verify_sum);
           // 【'p'prepare_end()】
 
           // 【'f'fw_update() 内蔵Flash書き換え】
@@ -1382,7 +1382,7 @@ namespace WX_CH455P_SettingTool
         int max = 4 + hexData.Length;
 
         // 進捗表示の単位(上限が100になります)
-        double per = (double)100 / (double)max;
+        double per = (double)100 / max;
 
         // 進捗表示の内容
         double progress = 0;
