@@ -98,9 +98,7 @@ namespace WX_CH455P_Protocol
             /// </summary>
             public string GetCommandString()
             {
-                string commandStr = string.Empty;
-
-                commandStr = this.CommandName;
+                string commandStr = this.CommandName;
 
                 // A null or empty Argument sends just the name, for example "rst\r\n". With an
                 // argument the result is "epd 01\r\n".
@@ -230,9 +228,7 @@ namespace WX_CH455P_Protocol
             CommandParameter cmdParam = this._dicCommandParam[Command.VER];
             string commandStr = cmdParam.GetCommandString();
             string commandResultRegexStr = cmdParam.ResCheckRegexString;
-            string resData = this.ExecuteCommand(commandStr, commandResultRegexStr);
-            
-            return resData;
+            return this.ExecuteCommand(commandStr, commandResultRegexStr);
         }
 
         /// <summary>
@@ -243,9 +239,7 @@ namespace WX_CH455P_Protocol
             CommandParameter cmdParam = this._dicCommandParam[Command.IDR];
             string commandStr = cmdParam.GetCommandString();
             string commandResultRegexStr = cmdParam.ResCheckRegexString;
-            string resData = this.ExecuteCommand(commandStr, commandResultRegexStr);
-
-            return resData;
+            return this.ExecuteCommand(commandStr, commandResultRegexStr);
         }
 
 
@@ -273,9 +267,7 @@ namespace WX_CH455P_Protocol
         {
             string argument = "10 a4 01";
             string commandResultRegexStr = @"^(00|01) $";
-            byte data = this.GetSettingCommon(argument, commandResultRegexStr);
-
-            return data;
+            return this.GetSettingCommon(argument, commandResultRegexStr);
         }
 
         /// <summary>
@@ -296,9 +288,7 @@ namespace WX_CH455P_Protocol
         {
             string argument = "10 a5 01";
             string commandResultRegexStr = @"^(00|01) $";
-            byte data = this.GetSettingCommon(argument, commandResultRegexStr);
-
-            return data;
+            return this.GetSettingCommon(argument, commandResultRegexStr);
         }
 
         /// <summary>
@@ -320,9 +310,7 @@ namespace WX_CH455P_Protocol
         {
             string argument = "10 a1 01";
             string commandResultRegexStr = @"^(00|01|02|03) $";
-            byte data = this.GetSettingCommon(argument, commandResultRegexStr);
-
-            return data;
+            return this.GetSettingCommon(argument, commandResultRegexStr);
         }
 
         /// <summary>
@@ -343,9 +331,7 @@ namespace WX_CH455P_Protocol
         {
             string argument = "10 a6 01";
             string commandResultRegexStr = @"^(00|01) $";
-            byte data = this.GetSettingCommon(argument, commandResultRegexStr);
-
-            return data;
+            return this.GetSettingCommon(argument, commandResultRegexStr);
         }
 
         /// <summary>
@@ -366,9 +352,7 @@ namespace WX_CH455P_Protocol
         {
             string argument = "10 ae 01";
             string commandResultRegexStr = @"^(00|01|02|03) $";
-            byte data = this.GetSettingCommon(argument, commandResultRegexStr);
-
-            return data;
+            return this.GetSettingCommon(argument, commandResultRegexStr);
         }
 
         /// <summary>
@@ -389,9 +373,7 @@ namespace WX_CH455P_Protocol
         {
             string argument = "10 a9 01";
             string commandResultRegexStr = @"^(00|01) $";
-            byte data = this.GetSettingCommon(argument, commandResultRegexStr);
-
-            return data;
+            return this.GetSettingCommon(argument, commandResultRegexStr);
         }
 
         #endregion
@@ -425,9 +407,7 @@ namespace WX_CH455P_Protocol
             CommandParameter cmdParam = this._dicCommandParam[Command.DER];
             string commandStr = cmdParam.GetCommandString();
             string commandResultRegexStr = cmdParam.ResCheckRegexString;
-            string resData = this.ExecuteCommand(commandStr, commandResultRegexStr);
-
-            return resData;
+            return this.ExecuteCommand(commandStr, commandResultRegexStr);
         }
 
         public void FlushWriteDsp(string addr, string datalength, string data, string checksum)
@@ -585,8 +565,7 @@ namespace WX_CH455P_Protocol
                 // match the bare text.
                 val = this.RemoveChars(val, new char[] { '\r', '\n', (char)0x00, (char)CODE_EOT });
 
-                bool match = Regex.IsMatch(val, regexpStr);
-                return match;
+                return Regex.IsMatch(val, regexpStr);
             };
 
             // 送受信
@@ -605,9 +584,7 @@ namespace WX_CH455P_Protocol
         /// </summary>
         private string RemoveChars(string str, char[] removeChars)
         {
-            str = removeChars.Aggregate(str, (s, c) => s.Replace(c.ToString(), ""));
-
-            return str;
+            return removeChars.Aggregate(str, (s, c) => s.Replace(c.ToString(), ""));
         }
 
         /// <summary>

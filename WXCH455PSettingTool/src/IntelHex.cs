@@ -207,7 +207,6 @@ namespace WX_CH455P_SettingTool
         {
             int index = 0;
             bool flagIsEndRecord = false;
-            int retval;
 
             try
             {
@@ -268,8 +267,7 @@ namespace WX_CH455P_SettingTool
                     if (recordType == 1) // end record
                     {
                         flagIsEndRecord = true;
-                        retval = index;
-                        return retval;
+                        return index;
                     }
 
                 }

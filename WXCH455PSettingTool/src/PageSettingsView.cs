@@ -318,7 +318,7 @@ namespace WX_CH455P_SettingTool {
 		}
 
 		public WX_CH455P_DataClass GetSettingData() {
-			WX_CH455P_DataClass settingData = new WX_CH455P_DataClass() {
+			return new WX_CH455P_DataClass() {
 				// Talk Button
 				TalkButton = GetRadio_TalkButton(),
 				// Page Button
@@ -332,7 +332,6 @@ namespace WX_CH455P_SettingTool {
 				// AutoOff
 				AutoOff = GetRadio_AutoOff(),
 			};
-			return settingData;
 		}
 
 
