@@ -425,7 +425,7 @@ namespace WX_CH455P_Console
             // bytes: 0x44, 0x04, 0x00, 'A', 'B', '\r', '\n'. MaxLength 120 keeps the length well
             // within a ushort.
             string strCommand = txt_Command.Text + "\r\n";
-            byte iRequestType = (byte)'D';
+            byte iRequestType = (byte)CommunicationProtocol.PrimitiveType.USBSIO_SEND;
             byte[] arStrData = Encoding.ASCII.GetBytes(strCommand);
             ushort iDataLength = (ushort)arStrData.Length;
             // BitConverter uses the machine's byte order, which is low byte first on x86/x64, so
