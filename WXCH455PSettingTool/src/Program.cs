@@ -33,11 +33,11 @@ namespace WX_CH455P_SettingTool
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
 
             // 2重起動時のエラー送出
-            bool isAlreadyRun = false;
+            bool createdNew = false;
             // The out flag is true only when this process created the mutex and so owns it; a
             // second instance gets false and stops here.
-            System.Threading.Mutex mutex = new System.Threading.Mutex(true, MutexName, out isAlreadyRun);
-            if (!isAlreadyRun)
+            System.Threading.Mutex mutex = new System.Threading.Mutex(true, MutexName, out createdNew);
+            if (!createdNew)
             {
                 MessageBox.Show(Resources.WordID_Msg_MultiActivate,
                     Resources.WordID_AppName, 
